@@ -4,7 +4,6 @@ using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
 using GoogleMobileAds.Api;
-using AdColony;
 using UnityEngine.Advertisements;
 	
 public class AdManager : MonoBehaviour

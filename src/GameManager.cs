@@ -760,7 +760,9 @@ public class GameManager : MonoBehaviour
 
     public void Jogo2ResultadoJogada(bool success)
     {
-
+        this.Jogo2JogadaSucesso = success;
+        if (success)
+            this.guiManager.PanelGoalEnable();
     }
 
     #region
