@@ -832,7 +832,7 @@ public class GUIManager : MonoBehaviour {
 
 	//Funções auxiliares para os botões do Jogo4
 	public void Jogo4Start (int levelID) {
-		if (gameManager.jogoAtual == GameId.game4) {
+		if (gameManager.jogoAtual == GameId.game4 && levelID == gameManager.Jogo4LevelID) {
 			PanelContagemEnable ();
 		} else {		
 			DisablePanelsTutorial ();
