@@ -40,7 +40,6 @@ namespace UnityEngine
             PlayerPrefs.valores.Clear();
             Random.gerador = new System.Random(0);
             Camera.main = null;
-            Physics.gravity = new Vector3(0, -9.81f, 0);
         }
 
         // Ends the loading: every Awake of the active objects, then every Start.
