@@ -549,6 +549,7 @@ public class GameManager : MonoBehaviour
         this.Jogo2Ended = false;
         this.Jogo2Jogada = 0;
         this.Jogo2Score = 0;
+        this.Jogo2JogadaSucesso = false;
         // Only X and Y are aimed. Z comes straight from Jogo2MaxZ and stays fixed for the level.
         // Every per-level array needs an entry for each level up to 39, so 40 in all.
         this.Jogo2forceX = this.Jogo2MinX[this.Jogo2LevelID];
@@ -873,8 +874,7 @@ public class GameManager : MonoBehaviour
         Camera.main.GetComponent<Animator>().SetTrigger("idle2");
         this.PlayingGame = true;
         this.ObjetosJogo4.SetActive(true);
-        // Only the chosen level is switched on. Levels from an earlier run stay active unless
-        // Jogo4DisableLevels has run.
+        this.Jogo4DisableLevels();
         this.Jogo4Level[levelID].SetActive(true);
         setPersonagemEquipped();
     }

@@ -66,6 +66,17 @@ public class TestesJogo2 : Cenas
     }
 
     [Fact]
+    public void DepoisDeVencerOUltimoNivelOPrimeiroChuteErradoNaoPassa()
+    {
+        Rodar("click GUIManager.Jogo2Start 39");
+        Chute("Jogo2Level39Gol");
+        Assert.True(Jogo.Jogo2Ended);
+        Rodar("click GUIManager.Jogo2RestartLevel");
+        Chute();
+        Assert.Equal(0, Jogo.Jogo2LevelID);
+    }
+
+    [Fact]
     public void OsToquesAntesDoNivelEDepoisDoChuteSaoIgnorados()
     {
         Rodar("click GUIManager.Jogo2ButtonShootClick");

@@ -18,6 +18,16 @@ public class TestesJogo4 : Cenas
     }
 
     [Fact]
+    public void SoONivelEscolhidoFicaVisivel()
+    {
+        Rodar("click GUIManager.Jogo4Start 0", "click GUIManager.Jogo4NextLevel");
+        Assert.False(Objeto("Jogo4Level0").activeSelf);
+        Rodar("click GUIManager.Jogo4Level0");
+        Assert.False(Objeto("Jogo4Level1").activeSelf);
+        Assert.True(Objeto("Jogo4Level0").activeSelf);
+    }
+
+    [Fact]
     public void AForcaFicaNoMaximoEOToqueForaDoCampoMiraAOrigem()
     {
         Rodar("click GUIManager.Jogo4Start 0", "tap 1100 650");
