@@ -65,9 +65,10 @@ public class AdManager : MonoBehaviour
 	void LoadAds ()
 	{
 		AdColony.Ads.RequestInterstitialAd (adColony_ZoneID, null);
-		// A new AdMob object is made for each load, replacing the one just shown.
+		// A new AdMob object is made for each load, replacing the one just shown, which is destroyed.
+		interstitial.Destroy ();
 		interstitial = new InterstitialAd (adUnitId);
-		AdRequest request = new AdRequest.Builder ().Build ();
+		AdRequest request = new AdRequest.Builder ().TagForChildDirectedTreatment (true).Build ();
 		interstitial.LoadAd (request);
 	}
 		

@@ -496,9 +496,9 @@ public class GUIManager : MonoBehaviour {
 			gameManager.DisableGameObjects ();
 			gameManager.Jogo5Start ();
 			gameManager.jogoAtual = GameId.game5;
-			gameManager.UnpausedInitialized = false;
-			PanelSairDisable ();
 		}
+		gameManager.UnpausedInitialized = false;
+		PanelSairDisable ();
 	}
 
 	public void EnableJogo1Panels () {
@@ -775,6 +775,7 @@ public class GUIManager : MonoBehaviour {
 			gameManager.PausedGame = false;
 			enableInGamePanels (GameId.game3);
 			Jogo2DisableBallSuccessFailure ();
+			gameManager.Jogo3Erros = 0;
 			Time.timeScale = 1;
 			gameManager.DisableGameObjects ();
 			gameManager.Jogo3Start (levelID);
@@ -832,7 +833,7 @@ public class GUIManager : MonoBehaviour {
 
 	//Funções auxiliares para os botões do Jogo4
 	public void Jogo4Start (int levelID) {
-		if (gameManager.jogoAtual == GameId.game4 && levelID == gameManager.Jogo4LevelID) {
+		if (gameManager.jogoAtual == GameId.game4 && levelID == gameManager.Jogo4LevelID && !gameManager.Jogo4Ended) {
 			PanelContagemEnable ();
 		} else {		
 			DisablePanelsTutorial ();
@@ -847,6 +848,7 @@ public class GUIManager : MonoBehaviour {
 	}
 
 	public void Jogo4EnableLevelFeedback (string levelLabel, int levelStars) {
+		gameManager.Jogo4Ended = true;
 		windowOpened = true;
 		PanelJogo4Feedback.SetTrigger ("enable");
 		Jogo4FeedbackLabel.text = levelLabel;

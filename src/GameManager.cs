@@ -144,6 +144,8 @@ public class GameManager : MonoBehaviour
 
     public int Jogo4LevelID;
 
+    public bool Jogo4Ended;
+
     public GameObject[] Jogo4Level;
 
     #endregion
@@ -539,9 +541,9 @@ public class GameManager : MonoBehaviour
     public void Jogo2Start(int levelID)
     {
         this.StopAudio();
-        // Lives reset only when starting from the first level. Retries and later levels keep the
-        // miss count.
-        if (levelID == 0)
+        // Lives reset when starting from the first level and when a new run starts, from another
+        // screen or after a run has ended. Retries and later levels keep the miss count.
+        if (levelID == 0 || this.jogoAtual != GameId.game2 || this.Jogo2Ended)
         {
             this.Jogo2Erros = 0;
         }
@@ -570,7 +572,8 @@ public class GameManager : MonoBehaviour
         this.Jogo2Bola.GetComponent<Rigidbody>().velocity = Vector3.zero;
         this.Jogo2Bola.GetComponent<Rigidbody>().angularVelocity = Vector3.zero;
         this.Jogo2Bola.transform.position = this.Jogo2PosicaoBola[this.Jogo2LevelID].transform.position;
-        this.Jogo2tp = gameObject.AddComponent<TrajectoryPredictor>();
+        if (this.Jogo2tp == null)
+            this.Jogo2tp = gameObject.AddComponent<TrajectoryPredictor>();
         this.Jogo2tp.drawDebugOnPrediction = true;
         this.Jogo2tp.accuracy = 0.99f;
         this.Jogo2tp.lineRendererThickness = 0.06f;
@@ -869,6 +872,7 @@ public class GameManager : MonoBehaviour
     {
         this.StopAudio();
         this.Jogo4LevelID = levelID;
+        this.Jogo4Ended = false;
         CameraParent.transform.position = Vector3.zero;
         CameraParent.transform.localEulerAngles = Vector3.zero;
         Camera.main.GetComponent<Animator>().SetTrigger("idle2");

@@ -18,21 +18,34 @@ namespace GoogleMobileAds.Api
 {
     public class AdRequest
     {
+        public bool ParaCriancas;
+
         public class Builder
         {
-            public Builder TagForChildDirectedTreatment(bool tagForChildDirectedTreatment) => this;
+            bool paraCriancas;
 
-            public AdRequest Build() => new AdRequest();
+            public Builder TagForChildDirectedTreatment(bool tagForChildDirectedTreatment)
+            {
+                paraCriancas = tagForChildDirectedTreatment;
+                return this;
+            }
+
+            public AdRequest Build() => new AdRequest { ParaCriancas = paraCriancas };
         }
     }
 
     public class InterstitialAd
     {
         bool carregado;
+        public AdRequest Pedido;
 
         public InterstitialAd(string adUnitId) { }
 
-        public void LoadAd(AdRequest request) => carregado = true;
+        public void LoadAd(AdRequest request)
+        {
+            carregado = true;
+            Pedido = request;
+        }
 
         public bool IsLoaded() => carregado;
 
@@ -44,6 +57,9 @@ namespace GoogleMobileAds.Api
             carregado = false;
             Cena.Mostrar("ad: AdMob");
         }
+
+        // A destroyed ad is no longer shown.
+        public void Destroy() => carregado = false;
     }
 }
 

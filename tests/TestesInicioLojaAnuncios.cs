@@ -56,6 +56,7 @@ public class TestesInicioLojaAnuncios : Cenas
         Assert.Contains("ad: Unity Ads", Rodar("click GameManager.ShowInterstitial"));
         Assert.DoesNotContain("ad:", Rodar("click GameManager.ShowInterstitial"));
         Assert.Contains("ad: AdColony", Rodar("wait 10", "click GameManager.ShowInterstitial"));
+        Assert.Contains("True", Rodar("print AdManager AdManager.interstitial.Pedido.ParaCriancas"));
         Assert.Contains("ad: Unity Ads", Rodar("click GameManager.ShowInterstitial"));
     }
 

@@ -66,6 +66,18 @@ public class TestesJogo2 : Cenas
     }
 
     [Fact]
+    public void DepoisDeUmaCorridaPerdidaONivelSeguinteTemTresVidas()
+    {
+        Rodar("click GUIManager.Jogo2Start 1");
+        Chute();
+        Chute();
+        Chute();
+        Rodar("click GUIManager.Jogo2DisableLevelFeedback", "click GUIManager.Jogo2NextLevel");
+        Chute();
+        Assert.False(Jogo.Jogo2Ended);
+    }
+
+    [Fact]
     public void DepoisDeVencerOUltimoNivelOPrimeiroChuteErradoNaoPassa()
     {
         Rodar("click GUIManager.Jogo2Start 39");
@@ -123,6 +135,14 @@ public class TestesJogo3 : Cenas
         Assert.Equal(0, Jogo.Jogo3Erros);
         Assert.False(Jogo.Jogo3Ended);
         Assert.True(Objeto("Jogo3Level1PontoChegadaBola").activeSelf);
+    }
+
+    [Fact]
+    public void UmaNovaCorridaComecaComAsTresVidas()
+    {
+        Rodar("enter Jogo3Bola Jogo3Level0PontoChegadaBola", "enter Jogo3Bola Jogo3Level0PontoChegadaBola", "enter Jogo3Bola Jogo3Level0PontoChegadaBola");
+        Rodar("click GUIManager.Jogo3DisableLevelFeedback", "click GUIManager.Jogo3RestartLevel", "enter Jogo3Bola Jogo3Level0PontoChegadaBola");
+        Assert.False(Jogo.Jogo3Ended);
     }
 
     [Fact]

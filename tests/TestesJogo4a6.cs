@@ -18,6 +18,14 @@ public class TestesJogo4 : Cenas
     }
 
     [Fact]
+    public void DepoisDoFimDoNivelRecomecarComecaDeNovo()
+    {
+        Rodar("click GUIManager.Jogo4Start 0", "click GUIManager.Jogo4EnableLevelFeedback 1 0", "click GUIManager.Jogo4DisableLevelFeedback");
+        Assert.Contains("MainCamera: idle2", Rodar("click GUIManager.Jogo4RestartLevel"));
+        Assert.DoesNotContain("idle2", Rodar("click GUIManager.Jogo4Start 0"));
+    }
+
+    [Fact]
     public void SoONivelEscolhidoFicaVisivel()
     {
         Rodar("click GUIManager.Jogo4Start 0", "click GUIManager.Jogo4NextLevel");
@@ -77,6 +85,14 @@ public class TestesJogo5 : Cenas
         Rodar("click GUIManager.Jogo5Start", "click GameManager.Jogo5StartRecord", "wait 2");
         Assert.Equal("", Rodar("click GameManager.Jogo5StartRecord").Replace("> click GameManager.Jogo5StartRecord\n", ""));
         Assert.Contains("pitch 1.5", Rodar("wait 2"));
+    }
+
+    [Fact]
+    public void RetomarPelaSaidaFechaAJanelaEVoltaDepoisDaContagem()
+    {
+        Rodar("click GUIManager.Jogo5Start", "click GUIManager.PanelSairEnable", "wait 0.1", "click GUIManager.Jogo5Start", "wait 3.1");
+        Assert.Equal("PanelScaleDisable", Estado(Gui.PanelSair));
+        Assert.Equal(1, Time.timeScale);
     }
 }
 
