@@ -1,8 +1,6 @@
 using System.Collections;
 using UnityEngine;
-using System.Collections;
 using System.Collections.Generic;
-using UnityEngine;
 using GoogleMobileAds.Api;
 using UnityEngine.Advertisements;
 	
