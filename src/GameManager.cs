@@ -756,9 +756,9 @@ public class GameManager : MonoBehaviour
 
     public void Jogo2DisableLevels()
     {
-        foreach(GameObject jogo in this.Jogo2Level)
+        foreach(GameObject level in this.Jogo2Level)
         {
-            jogo.SetActive(false);
+            level.SetActive(false);
         }
     }
 
